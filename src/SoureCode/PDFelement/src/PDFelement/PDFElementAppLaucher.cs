@@ -4,6 +4,7 @@ using ZenriTec.PDFElement.Base;
 using ZenriTec.PDFElement.Base.Tools;
 using ZenriTec.PDFElement.Customizations;
 using ZenriTec.PDFElement.UI;
+using System;
 using System.Windows.Forms;
 
 namespace ZenriTec.PDFElement.App
@@ -33,6 +34,11 @@ namespace ZenriTec.PDFElement.App
 				}
                 return instance;
             }
+		}
+		[STAThread]
+		static void Main(string[] args)
+		{
+			Instance.Run(args);
 		}
 		/// <summary>
 		/// 创建一个新的实例
