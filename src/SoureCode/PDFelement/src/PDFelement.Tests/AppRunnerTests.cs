@@ -21,7 +21,7 @@ namespace ZenriTec.PDFElement.Tests
 			{
 				var form = Application.OpenForms[0];
 				tabs = ((TabControl)form.Controls[0]).TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
-				using (var map = MemoryMappedFile.OpenExisting("System" + BrandInfo.SHARE_MAPPINT_NAMME))
+				using (var map = MemoryMappedFile.OpenExisting("System" + BrandInfo.SHARE_MAPPING_NAME))
 				using (var view = map.CreateViewAccessor())
 				{
 					shared = view.ReadInt64(0);

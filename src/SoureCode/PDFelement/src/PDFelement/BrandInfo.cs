@@ -7,6 +7,6 @@ namespace ZenriTec.PDFElement.Customizations
 	{
 		public const string MUTEX_NAME_EDITOR = "PDFelement.Editor";
 		public const string MUTEX_NAME_EDITOR_OCR = "PDFelement.EditorOCR";
-		public const string SHARE_MAPPINT_NAMME = "PDFelement.Window";
+		public const string SHARE_MAPPING_NAME = "PDFelement.Window";
 	}
 }

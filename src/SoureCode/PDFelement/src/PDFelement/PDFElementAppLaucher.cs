@@ -75,7 +75,7 @@ namespace ZenriTec.PDFElement.App
 		/// <summary>
 		/// 获取共享内存的名称（用于标识内部服务窗体句柄的名称）
 		/// </summary>
-		protected override string ShareMapWindowHandleName { get { return SHARE_MAPPINT_NAMME; } }
+		protected override string ShareMapWindowHandleName { get { return SHARE_MAPPING_NAME; } }
 
 		//----------------------------------------------------------
 		/// <summary>
@@ -93,6 +93,6 @@ namespace ZenriTec.PDFElement.App
 		/// </summary>
 		private static readonly string MUTEX_NAME_EDITOR_OCR = BrandInfo.MUTEX_NAME_EDITOR_OCR;
 
-		private static readonly string SHARE_MAPPINT_NAMME = BrandInfo.SHARE_MAPPINT_NAMME;
+		private static readonly string SHARE_MAPPING_NAME = BrandInfo.SHARE_MAPPING_NAME;
 	}
 }
