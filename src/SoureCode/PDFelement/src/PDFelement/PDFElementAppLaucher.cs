@@ -60,7 +60,7 @@ namespace ZenriTec.PDFElement.App
 		/// <summary>
 		/// 获取程序的系统的唯一标识（目前是系统服务注册系列）
 		/// </summary>
-		protected override string SystemKey { get { return SSystemSec; } }
+		protected override string SystemKey { get { return SYSTEM_KEY; } }
 
 		/// <summary>
 		/// 获取互斥体的名称（用于标识Editor应用程序的互斥体的名称）
@@ -81,7 +81,7 @@ namespace ZenriTec.PDFElement.App
 		/// <summary>
 		/// 获取系统服务注册的标识
 		/// </summary>
-		private static readonly string SSystemSec = "System";
+		private static readonly string SYSTEM_KEY = "System";
 
 		/// <summary>
 		/// 表示Editor应用程序的互斥体的名称
