@@ -12,7 +12,7 @@ namespace ZenriTec.PDFElement.App
 	/// <summary>
 	/// pdfelement 应用程序的启动器
 	/// </summary>
-	public class AppRunner : Laucher
+	public class AppRunner : Launcher
 	{
 		/// <summary>
 		/// 程序启动器的实例

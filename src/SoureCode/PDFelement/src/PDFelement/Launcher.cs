@@ -25,11 +25,11 @@ namespace ZenriTec.Frameworks.Compacts.SingletonLaunchers
 	/// <summary>
 	/// 单实例程序的启动器
 	/// </summary>
-	public abstract class Laucher
+	public abstract class Launcher
 	{
 		private readonly Create<UIContext, string[]> creator;
 
-		protected Laucher(Create<UIContext, string[]> creator)
+		protected Launcher(Create<UIContext, string[]> creator)
 		{
 			this.creator = creator;
 		}
